@@ -1,0 +1,18 @@
+using Android.Content;
+using Android.Gms.Ads;
+
+namespace alash.AdMob
+{
+	public static class AdWrapper
+	{
+		public static InterstitialAd ConstructFullPageAdd (Context context, string unitId)
+		{
+			return new InterstitialAd (context) { AdUnitId = unitId };
+		}
+
+		public static void CustomBuild (InterstitialAd ad)
+		{
+			ad.LoadAd (new AdRequest.Builder ().Build ());
+		}
+	}
+}
