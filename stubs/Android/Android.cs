@@ -198,10 +198,10 @@ namespace Android.App
 		public void SetContentView (int layoutResId)
 		{
 			XNamespace android = "http://schemas.android.com/apk/res/android";
-			foreach (var e in Load ("Resources/layout/" + Name ("Layout", layoutResId) + ".xml").Descendants ().Where (e => e.Attribute (android + "id") != null)) {
-				var tag = e.Name.LocalName.Split ('.').Last ();
+			foreach (var id in Load ("Resources/layout/" + Name ("Layout", layoutResId) + ".xml").Descendants ().Attributes (android + "id")) {
+				var tag = id.Parent.Name.LocalName.Split ('.').Last ();
 				var view = (View)Activator.CreateInstance (typeof (Context).Assembly.GetTypes ().First (t => t.Name == tag));
-				var name = e.Attribute (android + "id").Value.Split ('/')[1];
+				var name = id.Value.Split ('/')[1];
 				view.Id = (int)Fields ("Id").First (f => f.Name == name).GetValue (null);
 				views[name] = view;
 			}
