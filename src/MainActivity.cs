@@ -97,8 +97,7 @@ namespace alash
 		/// </summary>
 		void ShowInterstitiall ()
 		{
-			// The ad unit id is read by numeric resource id rather than a Resource constant.
-			string adUnitUd = GetString (2131296305);
+			string adUnitUd = GetString (Resource.String.ad_unit_id);
 			var Ad = AdWrapper.ConstructFullPageAdd (this, adUnitUd);
 			adlistener adListner = new adlistener ();
 			adListner.AdLoaded += () => {
