@@ -66,11 +66,11 @@ namespace alash
 			// Only k1, k3 and k6 also show a full-screen ad; k4 and k5 just swap the video.
 			if (addres == "k1") {
 				uri = Android.Net.Uri.Parse ("android.resource://" + Application.PackageName + "/" + Resource.Drawable.k1);
-				ShowInterstitiall ();
+				ShowInterstitial ();
 			}
 			if (addres == "k3") {
 				uri = Android.Net.Uri.Parse ("android.resource://" + Application.PackageName + "/" + Resource.Drawable.k2);
-				ShowInterstitiall ();
+				ShowInterstitial ();
 			}
 			// k4 and k5 map to drawables k3 and k4, so extra keys and drawable names are offset
 			// here.
@@ -83,7 +83,7 @@ namespace alash
 			}
 			if (addres == "k6") {
 				uri = Android.Net.Uri.Parse ("android.resource://" + Application.PackageName + "/" + Resource.Drawable.k5);
-				ShowInterstitiall ();
+				ShowInterstitial ();
 			}
 
 			// The URI must be set after the branches so the chosen video, not the default, is
@@ -95,10 +95,10 @@ namespace alash
 		/// Builds a full-page ad and shows it only once its listener reports a load, checking
 		/// IsLoaded again before Show.
 		/// </summary>
-		void ShowInterstitiall ()
+		void ShowInterstitial ()
 		{
 			string adUnitUd = GetString (Resource.String.ad_unit_id);
-			var Ad = AdWrapper.ConstructFullPageAdd (this, adUnitUd);
+			var Ad = AdWrapper.ConstructFullPageAd (this, adUnitUd);
 			adlistener adListner = new adlistener ();
 			adListner.AdLoaded += () => {
 				if (Ad.IsLoaded) {
