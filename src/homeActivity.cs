@@ -40,7 +40,7 @@ namespace alash
 			advv.LoadAd (adrr);
 			// One intent is reused by every song button; each PutExtra overwrites the same "url"
 			// key, so the last tapped button decides which video opens.
-			var layout = new Intent (this, typeof(MainActivity));
+			var playerIntent = new Intent (this, typeof(MainActivity));
 			k1 = FindViewById<Button> (Resource.Id.Kariokyy);
 			k3 = FindViewById<Button> (Resource.Id.Alash);
 			k4 = FindViewById<Button> (Resource.Id.mahebou);
@@ -50,24 +50,24 @@ namespace alash
 			apps = FindViewById<ImageButton> (Resource.Id.app);
 
 			k1.Click += delegate {
-				layout.PutExtra ("url", "k1");
-				StartActivity (layout);
+				playerIntent.PutExtra ("url", "k1");
+				StartActivity (playerIntent);
 			};
 			k3.Click += delegate {
-				layout.PutExtra ("url", "k3");
-				StartActivity (layout);
+				playerIntent.PutExtra ("url", "k3");
+				StartActivity (playerIntent);
 			};
 			k4.Click += delegate {
-				layout.PutExtra ("url", "k4");
-				StartActivity (layout);
+				playerIntent.PutExtra ("url", "k4");
+				StartActivity (playerIntent);
 			};
 			k5.Click += delegate {
-				layout.PutExtra ("url", "k5");
-				StartActivity (layout);
+				playerIntent.PutExtra ("url", "k5");
+				StartActivity (playerIntent);
 			};
 			k6.Click += delegate {
-				layout.PutExtra ("url", "k6");
-				StartActivity (layout);
+				playerIntent.PutExtra ("url", "k6");
+				StartActivity (playerIntent);
 			};
 			share.Click += delegate {
 				Sharemedia ();
