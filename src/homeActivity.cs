@@ -83,9 +83,9 @@ namespace alash
 		{
 			Intent shareIntent = new Intent (Intent.ActionSend);
 			shareIntent.SetType ("text/plain");
-			// The trailing empty string adds nothing; the subject is repeated inside the body so
+			// The subject is repeated inside the body so
 			// apps that ignore ExtraSubject still show it.
-			string shareBody = " كاريوكي جزائري - علاش نلوم  حمله الان " + "https://play.google.com/store/apps/details?id=alash.alash " + "";
+			string shareBody = " كاريوكي جزائري - علاش نلوم  حمله الان " + "https://play.google.com/store/apps/details?id=alash.alash ";
 			shareIntent.PutExtra (Intent.ExtraSubject, "كاريوكي جزائري - علاش نلوم");
 			shareIntent.PutExtra (Intent.ExtraText, shareBody);
 			StartActivity (Intent.CreateChooser (shareIntent, "Shearing Option"));
